@@ -1,0 +1,53 @@
+using System;
+
+using System.Runtime.InteropServices;
+/// <summary>
+/// Sequential layout keeps x before y in memory for native interop.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+public struct Vector2
+{
+    public float x;
+    public float y;
+}
+
+/// <summary>
+/// Values combine as bit flags; bits 0x0400 and 0x0800 have no name.
+/// </summary>
+[System.Flags]
+public enum XInputButton : ushort
+{
+    None = 0x0000,
+
+    DPadUp = 0x0001,
+
+    DPadDown = 0x0002,
+
+    DPadLeft = 0x0004,
+
+    DPadRight = 0x0008,
+
+
+
+    Start = 0x0010,
+
+    Back = 0x0020,
+
+    LeftThumb = 0x0040,
+
+    RightThumb = 0x0080,
+
+    LeftShoulder = 0x0100,
+
+    RightShoulder = 0x0200,
+
+
+
+    A = 0x1000,
+
+    B = 0x2000,
+
+    X = 0x4000,
+
+    Y = 0x8000
+}
