@@ -268,7 +268,7 @@ namespace U_HID
             {
               //take the values that we just loaded and store them to the pin, for later writing to the hardware
               pins[index].programingData = data;
-              if (pins[index].Function == (int)Form1.function.LED)
+              if (pins[index].Function == (int)Form1.FunctionCode.LED)
                 ledCount++;
             }
           }
@@ -458,22 +458,22 @@ namespace U_HID
         {
           switch (pins[pin].Function)
           {
-            case (int)Form1.function.QUAD:
-              valid = (pins[pin].QuadPin != pins[Pin.pinConfig[pin].quadPartner].QuadPin && pins[Pin.pinConfig[pin].quadPartner].Function == (int)Form1.function.QUAD
+            case (int)Form1.FunctionCode.QUAD:
+              valid = (pins[pin].QuadPin != pins[Pin.pinConfig[pin].quadPartner].QuadPin && pins[Pin.pinConfig[pin].quadPartner].Function == (int)Form1.FunctionCode.QUAD
                   && pins[pin].MouseAxis == pins[Pin.pinConfig[pin].quadPartner].MouseAxis);
                valid = true;
                if (!valid)
                 Pin.errorHandler(string.Format("Quadrature assignment to Pins {0} and {1}, failed validation.", Pin.pinConfig[pin].title, Pin.pinConfig[Pin.pinConfig[pin].quadPartner].title));
               break;
             
-            case (int)Form1.function.LED:
+            case (int)Form1.FunctionCode.LED:
               if (pins[pin].Secondary != 0)  // ensure that the led (output pin) is linked to a valid switch (input pin)
               {
                 // Secondary holds a data position, not a pin index, so it is mapped through the
                 // position table.
                 led = Pin.IndexOfSequence(pins[pin].Secondary);
                 //ensure the secondary pin is an input of keyboard, mouse or gamepad
-                valid = (pins[led].Function >= (int)Form1.function.KEYBOARD && pins[led].Function <= (int)Form1.function.GAMEPAD);
+                valid = (pins[led].Function >= (int)Form1.FunctionCode.KEYBOARD && pins[led].Function <= (int)Form1.FunctionCode.GAMEPAD);
                 // Marks the switch pin so it knows an LED is driven from it.
                 pins[led].HasLed = valid;
               }

@@ -50,3 +50,12 @@ namespace U_HID
 
   }
 }
+
+namespace U_HID
+{
+  internal static class DebuggingDeclarations
+  {
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true)]
+    internal static extern int FormatMessage(int dwFlags, ref long lpSource, int dwMessageId, int dwLanguageId, string lpBuffer, int nSize, int Arguments);
+  }
+}

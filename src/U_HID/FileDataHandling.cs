@@ -28,7 +28,7 @@ namespace U_HID
           for (int pin = 0; pin < Form1.maxPins; pin++)
           {
             tempBoard.PINS[pin].FileData = br.ReadBytes(28);
-            if (tempBoard.PINS[pin].Function == (int)Form1.function.LED)
+            if (tempBoard.PINS[pin].Function == (int)Form1.FunctionCode.LED)
               tempBoard.LEDs++;
           }
           // This setter throws if the loaded board fails validation, so the caller may get an

@@ -42,6 +42,10 @@ namespace U_HID {
 
         public bool ConfigIsXinput = false;
 
+        // Pin function codes (the radio buttons' Tags); KEYBOARD to GAMEPAD bound the three switch
+        // codes 1 to 3 (keyboard, mouse or gamepad).
+        public enum FunctionCode { KEYBOARD = 1, GAMEPAD = 3, QUAD = 4, LED = 6 }
+
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel plugIDDisplay;
@@ -775,9 +779,9 @@ namespace U_HID {
                 ArrayList sortListFixed = new ArrayList();
                 Graphics gPath = uhidPanel.CreateGraphics();
                 Font f = new System.Drawing.Font("Arial", 11F);
-                // This walks back to the last backslash of the executable path. The XML and the
-                // image files are looked up in the program's own folder.
-                int pos = pn.Length; while (pn[--pos] != '\\') ;
+                // This walks back to the last directory separator of the executable path. The XML
+                // and the image files are looked up in the program's own folder.
+                int pos = pn.Length; while (pn[--pos] != Path.DirectorySeparatorChar) ;
                 pn = pn.Substring(0, pos + 1); //put together the file name of the configuration file
 
                 // Open and read XML
