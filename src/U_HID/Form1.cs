@@ -1937,10 +1937,10 @@ namespace U_HID {
             if (!updating) {
                 updating = true;
                 pinData.MouseAxis = (byte)(0x10 + quadratureButtonList.SelectedIndex);
+                updating = false;
                 if (ValidateData()) {
                     updateboard();
                 }
-                updating = false;
             }
         }
 
@@ -3391,6 +3391,8 @@ namespace U_HID {
             this.primaryCombo.TabIndex = 4;
             this.primaryCombo.Visible = false;
             this.primaryCombo.TextChanged += new System.EventHandler(this.gamepadNumber_ValueChanged);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.primaryCombo.SelectedIndexChanged += new System.EventHandler(this.gamepadNumber_ValueChanged);
             // 
             // secondaryCombo
             // 
@@ -3411,6 +3413,7 @@ namespace U_HID {
             this.secondaryCombo.TabIndex = 5;
             this.secondaryCombo.Visible = false;
             this.secondaryCombo.TextChanged += new System.EventHandler(this.gamepadNumber_ValueChanged);
+            this.secondaryCombo.SelectedIndexChanged += new System.EventHandler(this.gamepadNumber_ValueChanged);
             // 
             // secondaryNumeric
             // 

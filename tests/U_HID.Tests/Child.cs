@@ -40,7 +40,7 @@ namespace U_HID.Tests
         }
 
         // Runs a program of this folder with the board set; returns its exit code and its output.
-        public static Tuple<int, string> Start(string program, string arguments, string board, string memory, int seconds = 120)
+        public static Tuple<int, string> Start(string program, string arguments, string board, string memory, int seconds = 60)
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", program + " " + arguments);
             start.WorkingDirectory = Folder;
@@ -66,10 +66,11 @@ namespace U_HID.Tests
 
         // Runs a static method of the test assembly (Type:Method) in the child; it passes when the
         // method returns.
-        public static void Run(Type type, string method, string board = null, string memory = null, params string[] arguments)
+        public static string Run(Type type, string method, string board = null, string memory = null, params string[] arguments)
         {
             Tuple<int, string> result = Start("U_HID.Tests.exe", type.FullName + ":" + method + " " + string.Join(" ", arguments.Select(a => "\"" + a + "\"")), board, memory);
             Assert.True(result.Item1 == 0, result.Item2);
+            return result.Item2;
         }
     }
 }

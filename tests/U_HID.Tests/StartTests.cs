@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,12 +19,16 @@ namespace U_HID.Tests
             Assert.Equal("", form.Text("messages"));
             Assert.False(form.Get<GroupBox>("function").Enabled);
             Assert.False(form.Get<TabControl>("tabControl").Enabled);
+            Assert.Empty(form.Get<ComboBox>("comboPin").Items);
         }
 
         [Fact]
-        public void StartsWithBoard()
+        public void StartsWithBoardAndShowsItsLayoutAndConfiguration()
         {
-            Child.Run(typeof(StartTests), nameof(Board), "0xD209,0x0410,0");
+            byte[] memory = new byte[256];
+            memory[4] = 0x04;   // Plug 1 Pin 3: key A
+            memory[104] = 2;
+            Child.Run(typeof(StartTests), nameof(Board), "0xD209,0x0410,0", Child.NewMemory(memory));
         }
 
         static void Board()
@@ -34,8 +39,54 @@ namespace U_HID.Tests
             Assert.Equal("1.58", form.Text("textVersion"));
             Assert.Equal("Multi-Mode Firmware", form.Text("Gamepadyesno"));
             Assert.Equal("LED Count = 0", form.Text("ledCount"));
-            Assert.Equal(50, form.Get<ComboBox>("comboPin").Items.Count);
             Assert.Equal("", form.Text("messages"));
+            Assert.Equal(50, form.Get<ComboBox>("comboPin").Items.Count);
+            form.SelectPin("Plug 1 Pin 3");
+            Assert.True(form.Get<RadioButton>("radioKey").Checked);
+            Assert.Equal("A", form.Text("primaryText"));
+        }
+
+        [Fact]
+        public void StartsOnTheSecondBoardWithSlash2()
+        {
+            Child.Run(typeof(StartTests), nameof(SecondBoard), "0xD209,0x0411,0");
+        }
+
+        static void SecondBoard()
+        {
+            Form1 form = Ui.Start("/2");
+            Assert.Equal("Board attached: uio#2", form.Text("boardsAvail"));
+            Assert.Equal("1.58", form.Text("textVersion"));
+        }
+
+        [Fact]
+        public void BoardTypeIsFoundFromProductIdsAndXInputProductStrings()
+        {
+            Child.Run(typeof(StartTests), nameof(BoardTypes));
+        }
+
+        static void BoardTypes()
+        {
+            Func<string, byte> find = setting =>
+            {
+                Environment.SetEnvironmentVariable("UHID_BOARD", setting);
+                DeviceManager manager = new DeviceManager();
+                manager.Initialize();
+                return manager.FindTheHid();
+            };
+            Assert.Equal(1, find("0xD209,0x0410,0"));
+            Assert.Equal(2, find("0xD209,0x0420,4"));
+            Assert.Equal(3, find("0xD209,0x0431,0"));
+            Assert.Equal(5, find("0xD209,0x0450,0"));
+            Assert.Equal(6, find("0xD209,0x0460,0"));
+            Assert.Equal(7, find("0xD209,0x0452,0"));
+            Assert.Equal(8, find("1118,0x028E,5,Controller (I-PAC 4X)"));
+            Assert.Equal(4, find("1118,0x028E,5,Controller (Mini-PAC)"));
+            Assert.Equal(0, find("1118,0x028E,5,Controller (Unknown)"));
+            Assert.False(Form1.board2found);
+            Assert.Equal(1, find("1118,0x028E,5,Controller (I-PAC Ultimate #2 )"));
+            Assert.True(Form1.board2found);
+            Assert.Equal(0, find(null));
         }
     }
 }

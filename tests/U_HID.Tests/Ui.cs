@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,7 +16,8 @@ namespace U_HID.Tests
         {
             Form1 form = new Form1(args);
             form.Show();
-            Pump();
+            // Xvfb has no window manager to activate the window, as a desktop does.
+            form.Raise("OnActivated", EventArgs.Empty);
             return form;
         }
 
@@ -45,6 +48,32 @@ namespace U_HID.Tests
             return item is Control ? ((Control)item).Text : ((ToolStripItem)item).Text;
         }
 
+        // The stand-in board's memory, as the last write left it.
+        public static byte[] Memory()
+        {
+            return File.ReadAllBytes(Environment.GetEnvironmentVariable("UHID_BOARD_MEMORY"));
+        }
+
+        // Raises one of the control's own events (OnMouseMove, OnMouseDown, ...).
+        public static void Raise(this Control control, string handler, EventArgs e)
+        {
+            control.Call(handler, e);
+            Pump();
+        }
+
+        // The colour on the screen at a point of the control.
+        public static Color ScreenColour(this Control control, int x, int y)
+        {
+            Pump();
+            System.Threading.Thread.Sleep(200);
+            using (Bitmap pixel = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(pixel))
+                    g.CopyFromScreen(control.PointToScreen(new Point(x, y)), Point.Empty, new Size(1, 1));
+                return pixel.GetPixel(0, 0);
+            }
+        }
+
         // Picks the pin in the pin list, as a click on it does.
         public static void SelectPin(this Form1 form, string title)
         {
@@ -52,18 +81,22 @@ namespace U_HID.Tests
             Pump();
         }
 
-        // Answers the next modal dialog with a click on the button named by its text.
-        public static string Answer(Action open, string button)
+        // Answers the modal dialogs that follow, each with a click on the button named by its text;
+        // returns what the last one showed.
+        public static string Answer(Action open, params string[] buttons)
         {
             string seen = null;
+            var answered = new System.Collections.Generic.List<Form>();
+            int next = 0;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog == null)
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
+                if (dialog == null || next == buttons.Length)
                     return;
-                timer.Stop();
-                seen = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text));
+                answered.Add(dialog);
+                seen = dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text));
+                string button = buttons[next++];
                 dialog.Controls.Cast<Control>().OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
             };
             timer.Start();
