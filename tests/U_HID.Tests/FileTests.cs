@@ -10,13 +10,13 @@ namespace U_HID.Tests
     {
         const string Board = "0xD209,0x0410,0";
 
-        static string NewFile(string extension)
+        internal static string NewFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "uhid-" + Guid.NewGuid().ToString("N") + extension);
         }
 
         // Key A with shifted B on Plug 1 Pin 4, nicknamed.
-        static Form1 StartWithKeyPin()
+        internal static Form1 StartWithKeyPin()
         {
             Form1 form = Ui.Start();
             form.SelectPin("Plug 1 Pin 4");
@@ -119,7 +119,7 @@ namespace U_HID.Tests
             string log = Path.Combine(Child.Folder, "ErrorLog.txt");
             File.Delete(log);
             string shown = Ui.Answer(() => form.Get<ToolStripMenuItem>("mnuFileImport").PerformClick(), "Open", "OK");
-            Assert.StartsWith("I-PAC Configuration Utility", shown);
+            Assert.StartsWith(form.Get<string>("applicationName"), shown);
             Assert.Same(before, form.Get<Board>("boards"));
             Assert.Contains("Invalid file type. Does not match board.", File.ReadAllText(log));
         }

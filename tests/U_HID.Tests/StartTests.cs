@@ -60,6 +60,33 @@ namespace U_HID.Tests
         }
 
         [Fact]
+        public void EveryBoardTypesLayoutLoadsWithItsPinsAndLegends()
+        {
+            Child.Run(typeof(StartTests), nameof(Layouts), "0xD209,0x0410,0");
+        }
+
+        static void Layouts()
+        {
+            Form1 form = Ui.Start();
+            string[] legends = { "Disabled", "Gamepad", "Key", "Mouse button", "Spinner", "Analog axis", "LED", "+5V", "Ground" };
+            foreach (string board in new[] { "0xD209,0x0420,0", "0xD209,0x0430,0", "0xD209,0x0431,0", "0xD209,0x0440,0",
+                "0xD209,0x0450,0", "0xD209,0x0460,0", "0xD209,0x0452,0", "1118,0x028E,5,Controller (I-PAC 4X)" })
+            {
+                System.Environment.SetEnvironmentVariable("UHID_BOARD", board);
+                form.Get<DeviceManager>("deviceManager").Initialize();
+                form.Call("LoadConfiguration");
+                int pins = Form1.devicetype == 3 || Form1.devicetype == 8 ? 64 : 50;
+                Assert.Equal(pins, form.Get<ComboBox>("comboPin").Items.Count);
+                Assert.Equal(pins, Form1.maxPins);
+                for (int i = 0; i < pins; i++)
+                    Assert.Equal(4 + i, Pin.pinConfig[i].sequence);
+                for (int i = 0; i < legends.Length; i++)
+                    Assert.Equal(legends[i], Pin.ledgendConfig[i].title);
+                Assert.False(form.Get<RadioButton>("radioQuadMouse").Visible);
+            }
+        }
+
+        [Fact]
         public void BoardTypeIsFoundFromProductIdsAndXInputProductStrings()
         {
             Child.Run(typeof(StartTests), nameof(BoardTypes));
