@@ -49,10 +49,7 @@ namespace U_HID
 
 
   }
-}
 
-namespace U_HID
-{
   internal static class DebuggingDeclarations
   {
     [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true)]

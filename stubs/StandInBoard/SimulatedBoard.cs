@@ -14,7 +14,7 @@ namespace StandInBoard
         private const byte FirmwareVersion = 0x58;
 
         // The board the last device list found, which the XInput stand-in talks to.
-        public static SimulatedBoard Current = new SimulatedBoard();
+        public static SimulatedBoard Current;
 
         public bool Attached;
         public readonly int Vid, Pid, Usage;
