@@ -291,8 +291,9 @@ namespace U_HID
           case 2:
           case 3:
             text += " " + ValueText(Primary);
-            if (ValueText(Secondary) != "")
-              text += ", shifted " + ValueText(Secondary);
+            string shifted = ValueText(Secondary);
+            if (shifted != "")
+              text += ", shifted " + shifted;
             if (SwopKey)
               text += ", shift";
             break;

@@ -11,9 +11,7 @@ namespace U_HID.Tests
         [Fact]
         public void KeyWithShiftedKeyAndShiftOption()
         {
-            string memory = Child.NewMemory();
-            Child.Run(typeof(AssignTests), nameof(AssignKey), KeyboardBoard, memory);
-            Child.Run(typeof(AssignTests), nameof(KeyAfterRestart), KeyboardBoard, memory);
+            Child.RunThenRestart(typeof(AssignTests), nameof(AssignKey), nameof(KeyAfterRestart), KeyboardBoard);
         }
 
         static void AssignKey()
@@ -49,9 +47,7 @@ namespace U_HID.Tests
         [Fact]
         public void GamepadButtonAndMouseButton()
         {
-            string memory = Child.NewMemory();
-            Child.Run(typeof(AssignTests), nameof(AssignGamepadAndMouse), GamepadBoard, memory);
-            Child.Run(typeof(AssignTests), nameof(GamepadAndMouseAfterRestart), GamepadBoard, memory);
+            Child.RunThenRestart(typeof(AssignTests), nameof(AssignGamepadAndMouse), nameof(GamepadAndMouseAfterRestart), GamepadBoard);
         }
 
         static void AssignGamepadAndMouse()
@@ -88,9 +84,7 @@ namespace U_HID.Tests
         [Fact]
         public void SpinnerPairOnTheBoardThatShowsIt()
         {
-            string memory = Child.NewMemory();
-            Child.Run(typeof(AssignTests), nameof(AssignSpinner), KeyboardBoard, memory);
-            Child.Run(typeof(AssignTests), nameof(SpinnerAfterRestart), KeyboardBoard, memory);
+            Child.RunThenRestart(typeof(AssignTests), nameof(AssignSpinner), nameof(SpinnerAfterRestart), KeyboardBoard);
         }
 
         static void AssignSpinner()

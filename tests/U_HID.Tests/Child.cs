@@ -72,5 +72,13 @@ namespace U_HID.Tests
             Assert.True(result.Item1 == 0, result.Item2);
             return result.Item2;
         }
+
+        // Runs one step that writes to the board, then another after a restart on the same board.
+        public static void RunThenRestart(Type type, string write, string afterRestart, string board)
+        {
+            string memory = NewMemory();
+            Run(type, write, board, memory);
+            Run(type, afterRestart, board, memory);
+        }
     }
 }

@@ -58,9 +58,7 @@ namespace U_HID.Tests
         [Fact]
         public void ConfigTabIsAppliedToTheBoard()
         {
-            string memory = Child.NewMemory();
-            Child.Run(typeof(MacroAndConfigTests), nameof(ApplyConfig), "0xD209,0x0420,4", memory);
-            Child.Run(typeof(MacroAndConfigTests), nameof(ConfigAfterRestart), "0xD209,0x0420,4", memory);
+            Child.RunThenRestart(typeof(MacroAndConfigTests), nameof(ApplyConfig), nameof(ConfigAfterRestart), "0xD209,0x0420,4");
         }
 
         static void ApplyConfig()
