@@ -267,12 +267,13 @@ namespace U_HID {
             try
             {
             // In single-argument mode the process always exits here, whether or not the file
-            // exists. The configuration is programmed only when the file exists.
+            // exists. The configuration is programmed only when the file exists and is for this board.
             if (n == 1)
             {
-                    if (File.Exists(args[0].ToString()))  //if the config file exists, then read it into RAM
+                    Board tmpBoard;
+                    if (File.Exists(args[0].ToString()) && FileDataHandling.LoadFile(args[0].ToString(), out tmpBoard, boards.Type))  //if the config file exists, then read it into RAM
                     {
-                        FileDataHandling.LoadFile(args[0].ToString(), out boards, boards.Type);
+                        boards = tmpBoard;
                        
                         if (!noBoards)
                             configuration |= 0x02;//put the configuration byte so that pressing the program button will program it to USB
@@ -296,7 +297,10 @@ namespace U_HID {
                 {
                             if (File.Exists(args[0].ToString()))
                             {
-                                FileDataHandling.LoadFile(args[0].ToString(), out boards, boards.Type);
+                                Board tmpBoard;
+                                if (!FileDataHandling.LoadFile(args[0].ToString(), out tmpBoard, boards.Type))
+                                    throw new Exception("Invalid file type. Does not match board.");
+                                boards = tmpBoard;
                                 Newfile.Visible = true;
                                 configuration |= 0x02;
                                 flag_shutdown = true;
@@ -1586,7 +1590,7 @@ namespace U_HID {
                     case (DialogResult.Yes):
                         EventArgs arg = new EventArgs();
                         if (configFileName.Length == 0)
-                            mnuFileSaveAs_Click(sender, arg);
+                            mnuFileSaveAs_Click(mnuFileSaveAs, arg);
                         else
                             mnuFileSave_Click(sender, arg);
                         break;

@@ -61,6 +61,26 @@ namespace U_HID.Tests
         }
 
         [Fact]
+        public void AnotherBoardTypesFileIsNeitherProgrammedNorLoaded()
+        {
+            byte[] blank = new byte[256];
+            blank[0] = 0x50; blank[1] = 0xDD; blank[2] = 0x0F;
+            string file = SavedFile("0xD209,0x0410,0"), memory = Child.NewMemory(blank);
+            Tuple<int, string> run = Child.Start("U_HID.exe", "\"" + file + "\"", "0xD209,0x0420,0", memory, 20);
+            Assert.True(run.Item1 == 1, run.Item2);
+            Assert.Equal(blank, File.ReadAllBytes(memory));
+            Child.Run(typeof(CommandLineTests), nameof(Refused), "0xD209,0x0420,0", memory, file);
+        }
+
+        static void Refused(string file)
+        {
+            Form1 form = Ui.Start(file, "x");
+            Assert.False(form.Get<Label>("Newfile").Visible);
+            Assert.Equal("Failed to configure/read board", form.Text("messages"));
+            Assert.Equal(2, form.Get<Board>("boards").Type);
+        }
+
+        [Fact]
         public void BoardRemovedOutsideAnUpgradeEndsTheProgram()
         {
             string memory = Child.NewMemory();

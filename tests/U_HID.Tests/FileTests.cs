@@ -79,6 +79,25 @@ namespace U_HID.Tests
         }
 
         [Fact]
+        public void ClosingWithUnsavedChangesCancelKeepsTheWindowAndYesSavesANewFile()
+        {
+            Child.Run(typeof(FileTests), nameof(CloseUnsaved), Board, null, NewFile(".ipc"));
+        }
+
+        static void CloseUnsaved(string file)
+        {
+            Form1 form = StartWithKeyPin();
+            Ui.Answer(form.Close, "Cancel");
+            Assert.True(form.Visible);
+            form.Get<SaveFileDialog>("saveFileDialog").FileName = file;
+            Ui.Answer(form.Close, "Yes", "Save");
+            Assert.True(form.IsDisposed);
+            byte[] saved = File.ReadAllBytes(file);
+            Assert.Equal(1 + 50 * 28 + 103, saved.Length);
+            Assert.Equal(new byte[] { 4, 5, 2 }, saved.Skip(1 + 28).Take(3));
+        }
+
+        [Fact]
         public void ExportXmlThenImportGivesThePinsBackAndRawIsTheBoardBlock()
         {
             Child.Run(typeof(FileTests), nameof(ExportAndImport), Board, null, NewFile(".xml"), NewFile(".raw"));
