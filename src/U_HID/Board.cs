@@ -136,9 +136,11 @@ namespace U_HID
     public void MacroClearEntry()
     {
       // Removes the last byte of the temporary macro; it throws if that macro is empty, and the
-      // header byte is not given back when the last byte goes.
+      // header byte is given back when the last byte goes.
       macros[maxMacros].RemoveAt(macros[maxMacros].Count - 1);
       macroCount--;
+      if (macros[maxMacros].Count == 0)
+        macroCount--;
     }
 
     // Return the number of elements currently defined for the macro indicated in the param list
@@ -154,7 +156,8 @@ namespace U_HID
       macros[macroNumber].AddRange(newMacro);
       // The +1 counts the 0xE0+n header byte that FileData writes before each non-empty macro, so
       // a 3-byte macro uses 4 bytes of macroSpace.
-      macroCount += macros[macroNumber].Count + 1;
+      if (macros[macroNumber].Count > 0)
+        macroCount += macros[macroNumber].Count + 1;
     }
 
     // The array "macros" counts starting from 0...
@@ -176,7 +179,8 @@ namespace U_HID
       // Clone gives the slot its own list, so clearing the temporary macro afterwards leaves the
       // copy intact.
       macros[macroNumber] = (ArrayList)macros[maxMacros].Clone();
-      macroCount += macros[macroNumber].Count + 1;
+      if (macros[macroNumber].Count > 0)
+        macroCount += macros[macroNumber].Count + 1;
       // Clearing the temporary macro takes its bytes plus header back out of macroCount, so only
       // the copy is counted.
       MacroClear(maxMacros);

@@ -373,15 +373,16 @@ namespace U_HID
         /// <summary>
         /// Searches for a board and returns its type code, or 0 if none is found. Order matters.
         /// First-board PIDs and the XInput match are tried only when Form1.board2 is false.
-        /// Second-board PIDs come after and set Form1.board2found. Sets currentpid, plus currentvid
-        /// and currentusage for XInput. Devicefound, gamepadmode and xinputmode are only ever set
-        /// true here, never cleared.
+        /// Second-board PIDs come after and set Form1.board2found. Sets currentpid; currentvid and
+        /// currentusage start afresh and are set for XInput or usage 4. Devicefound, gamepadmode
+        /// and xinputmode are only ever set true here, never cleared.
         /// </summary>
         public byte FindTheHid()
         {
 
             // Find the usb device
             currentvid = VENDOR_ID;
+            currentusage = 0;
             CyHidDevice startingBack;
             if (Form1.board2 == false)
             {

@@ -171,80 +171,82 @@ namespace U_HID
           tempString = "";
 
           // Read the file
-          XmlTextReader textReader = new XmlTextReader(fileName);
-          textReader.DtdProcessing = DtdProcessing.Prohibit;
-          textReader.MoveToContent();
-          // Skip the root element
-          textReader.Read();
-          while (textReader.Read())
+          using (XmlTextReader textReader = new XmlTextReader(fileName))
           {
-            switch (textReader.NodeType)
+            textReader.DtdProcessing = DtdProcessing.Prohibit;
+            textReader.MoveToContent();
+            // Skip the root element
+            textReader.Read();
+            while (textReader.Read())
             {
-              case XmlNodeType.Element:
-                nodeType = textReader.Name[0];
-                switch (nodeType)
-                {
-                  case 'A':
-                    // Read Axis 1-8
-                    // the digit after "Axis" is the axis number
-                    i = int.Parse(textReader.LocalName.ToLower().Substring(4, 1));
-                    // Attribute order has to match the export: Scale first, then Offset.
-                    tempBoard.SetScale(i, byte.Parse(textReader.GetAttribute(0)));
-                    tempBoard.SetOffset(i, byte.Parse(textReader.GetAttribute(1)));
-                    break;
-                  case 'M':
-                    // Read macro; the digit after "Macro" is the macro number
-                    k = int.Parse(textReader.LocalName.ToLower().Substring(5, 1)) - 1;
-                    byte[] tempBuf = new byte[textReader.GetAttribute(0).Length / 2];  // to contain the "value" attribute we're fetching from xml file
-                    for (int m = 0; m < tempBuf.Length; m++)
-                    {
-                      tempBuf[m] = byte.Parse(textReader.GetAttribute(0).Substring(m * 2, 2), System.Globalization.NumberStyles.HexNumber);
-                    }
-                    tempBoard.MacroSet(k, tempBuf);
-                    break;
-                  case 'b':
-                    // Read board number
-                    if (textReader.IsStartElement())
-                    {
-                      if (int.TryParse(textReader.LocalName.ToLower().Substring(5, 1), out j))
+              switch (textReader.NodeType)
+              {
+                case XmlNodeType.Element:
+                  nodeType = textReader.Name[0];
+                  switch (nodeType)
+                  {
+                    case 'A':
+                      // Read Axis 1-8
+                      // the digit after "Axis" is the axis number
+                      i = int.Parse(textReader.LocalName.ToLower().Substring(4, 1));
+                      // Attribute order has to match the export: Scale first, then Offset.
+                      tempBoard.SetScale(i, byte.Parse(textReader.GetAttribute(0)));
+                      tempBoard.SetOffset(i, byte.Parse(textReader.GetAttribute(1)));
+                      break;
+                    case 'M':
+                      // Read macro; the digit after "Macro" is the macro number
+                      k = int.Parse(textReader.LocalName.ToLower().Substring(5, 1)) - 1;
+                      byte[] tempBuf = new byte[textReader.GetAttribute(0).Length / 2];  // to contain the "value" attribute we're fetching from xml file
+                      for (int m = 0; m < tempBuf.Length; m++)
                       {
-                        if (j < 1 || j > 8)
-                          Pin.errorHandler(string.Format("Board outside of range.", j));
+                        tempBuf[m] = byte.Parse(textReader.GetAttribute(0).Substring(m * 2, 2), System.Globalization.NumberStyles.HexNumber);
+                      }
+                      tempBoard.MacroSet(k, tempBuf);
+                      break;
+                    case 'b':
+                      // Read board number
+                      if (textReader.IsStartElement())
+                      {
+                        if (int.TryParse(textReader.LocalName.ToLower().Substring(5, 1), out j))
+                        {
+                          if (j < 1 || j > 8)
+                            Pin.errorHandler(string.Format("Board outside of range.", j));
+                        }
+                        else
+                          Pin.errorHandler(string.Format("Board invalid.", j));
+                      }
+                      break;
+                    case 'p':  //"pinXX" all pins attributes are included on this element
+                      // Read pin xx
+                      tempString = textReader.Name; // "pinXX"
+                      index = byte.Parse(tempString.Substring(3, 2));
+                      if (index >= 0 && index < Form1.maxPins)
+                      {
+                        // setup a string of the file item and its attributes to push onto the pin
+                        string tempCSV = "{0},{1},{2},{3},{4},{5},{6},{7},{8},";
+                        // The pin's CSV starts with board, a zero and the pin index, followed by the
+                        // six attributes in export order.
+                        tempCSV = string.Format(tempCSV, j + 1, 0, index, textReader.GetAttribute(0),
+                            textReader.GetAttribute(1), textReader.GetAttribute(2), textReader.GetAttribute(3), textReader.GetAttribute(4), textReader.GetAttribute(5));
+                        tempBoard.PINS[index].CsvFileData = tempCSV;
                       }
                       else
-                        Pin.errorHandler(string.Format("Board invalid.", j));
-                    }
-                    break;
-                  case 'p':  //"pinXX" all pins attributes are included on this element
-                    // Read pin xx
-                    tempString = textReader.Name; // "pinXX"
-                    index = byte.Parse(tempString.Substring(3, 2));
-                    if (index >= 0 && index < Form1.maxPins)
-                    {
-                      // setup a string of the file item and its attributes to push onto the pin
-                      string tempCSV = "{0},{1},{2},{3},{4},{5},{6},{7},{8},";
-                      // The pin's CSV starts with board, a zero and the pin index, followed by the
-                      // six attributes in export order.
-                      tempCSV = string.Format(tempCSV, j + 1, 0, index, textReader.GetAttribute(0),
-                          textReader.GetAttribute(1), textReader.GetAttribute(2), textReader.GetAttribute(3), textReader.GetAttribute(4), textReader.GetAttribute(5));
-                      tempBoard.PINS[index].CsvFileData = tempCSV;
-                    }
-                    else
-                      Pin.errorHandler(string.Format("Pin {0} outside of range.", index));
-                    break;
-                }
-                break;
-              case XmlNodeType.Text:
-                // Text nodes are matched by the last element's first letter: "delay" and "Type".
-                if (nodeType == 'd')
-                  tempBoard.QuadButtonDelay = int.Parse(textReader.Value);
-                else if (nodeType == 'T')
-                  if (Form1.devicetype != int.Parse(textReader.Value)) // board type check  
-                    Pin.errorHandler("Invalid file type. Does not match board.");
-                break;
+                        Pin.errorHandler(string.Format("Pin {0} outside of range.", index));
+                      break;
+                  }
+                  break;
+                case XmlNodeType.Text:
+                  // Text nodes are matched by the last element's first letter: "delay" and "Type".
+                  if (nodeType == 'd')
+                    tempBoard.QuadButtonDelay = int.Parse(textReader.Value);
+                  else if (nodeType == 'T')
+                    if (Form1.devicetype != int.Parse(textReader.Value)) // board type check  
+                      Pin.errorHandler("Invalid file type. Does not match board.");
+                  break;
+              }
             }
+            textReader.Close();
           }
-          textReader.Close();
           break;
 
         case FileType.RAW:

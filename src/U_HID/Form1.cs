@@ -210,7 +210,7 @@ namespace U_HID {
                 if (args[0] == "/2")
                 {
                     board2 = true;
-                    if (n == 2)
+                    if (n >= 2)
                     {
                         args[0] = args[1];
                     }
@@ -319,8 +319,8 @@ namespace U_HID {
             {//this is to make form invisible when loading from a file from the startup folder
                 Visible = false; // Hide form window.
                 ShowInTaskbar = false; // Remove from taskbar.
-                base.OnLoad(e);
             }
+            base.OnLoad(e);
         } //end onload
 
         
@@ -974,8 +974,10 @@ namespace U_HID {
                                 break;
                         }
                     }
-                    xmlDoc.Close();
                 }
+                xmlDoc.Close();
+                gPath.Dispose();
+                f.Dispose();
 
                 // The pin count comes from the layout file. Pin.pinConfig is rebuilt in pin-number
                 // order, so array indexes are positions, not pin numbers.
@@ -1062,8 +1064,8 @@ namespace U_HID {
                     case 8: b.Color = System.Drawing.Color.RoyalBlue; break;
                 }
                 if (i == 9) {
-                    HatchBrush hb = new HatchBrush(HatchStyle.Trellis, System.Drawing.Color.White);
-                    g.FillRectangle(hb, Pin.ledgendConfig[9].coordinates);
+                    using (HatchBrush hb = new HatchBrush(HatchStyle.Trellis, System.Drawing.Color.White))
+                        g.FillRectangle(hb, Pin.ledgendConfig[9].coordinates);
                 } else {
                     g.FillRectangle(b, Pin.ledgendConfig[i].coordinates);
                 }
@@ -1071,6 +1073,9 @@ namespace U_HID {
                 g.DrawString(s, f, b, Pin.ledgendConfig[i].textStart);
 
             }
+            f.Dispose();
+            b.Dispose();
+            g.Dispose();
         }
 
         private void scaleUpDown_ValueChanged(object sender, EventArgs e) {
@@ -1171,9 +1176,7 @@ namespace U_HID {
             // Save As passes its own menu item as the sender so the write goes ahead even when the
             // chosen file does not exist yet.
             if (File.Exists(configFileName) || sender == (Object)mnuFileSaveAs) {
-                // OpenOrCreate does not truncate, so a shorter write leaves the old file's
-                // trailing bytes in place.
-                using (FileStream wdat = new FileStream(configFileName, FileMode.OpenOrCreate, FileAccess.Write)) {
+                using (FileStream wdat = new FileStream(configFileName, FileMode.Create, FileAccess.Write)) {
                     // The file starts with one type byte stored as 254 minus the board type. For
                     // example, type 1 is written as 253. Each pin then follows as a fixed 28-byte
                     // record, in pin order, and the board-wide data comes last.
@@ -1303,9 +1306,8 @@ namespace U_HID {
                 fontb = new SolidBrush(System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.DimGray));
 
             if (e.Index > 0) {
-                int i = 4;
-                // Bold is decided by pin index 4 for every entry, not by the entry drawn.
-                if (boards.PINS[i].HasLed)
+                int i = Pin.IndexOfTitle(s);
+                if (i != -1 && boards.PINS[i].HasLed)
                     f = new Font(e.Font, System.Drawing.FontStyle.Bold);
             }
 
@@ -1397,8 +1399,15 @@ namespace U_HID {
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
                 updating = true;
                 Pin.ErrorCount = 0;
-                Board tmpBoards;
-                bool valid = FileDataHandling.FileImport(openFileDialog.FileName, out tmpBoards, (FileType)openFileDialog.FilterIndex);
+                Board tmpBoards = null;
+                bool valid;
+                // A file this import cannot parse fails like one that fails its checks.
+                try {
+                    valid = FileDataHandling.FileImport(openFileDialog.FileName, out tmpBoards, (FileType)openFileDialog.FilterIndex);
+                } catch (Exception err) {
+                    Pin.errorHandler(err.Message);
+                    valid = false;
+                }
                 if (valid) {
                     boards = tmpBoards;
                     for (byte i = 0; i < maxPins; i++)
@@ -1667,11 +1676,9 @@ namespace U_HID {
                             return;
                         }
                         if (ledInternal.SelectedIndex != 0)  {
-                            pinData.Secondary = Pin.IndexOfTitle(ledInternal.Text);
-                            // HasLed marks the switch pin that drives this LED. It is indexed by
-                            // position from IndexOfTitle, while the stored Secondary holds the
-                            // pin's sequence number elsewhere.
-                            boards.PINS[pinData.Secondary].HasLed = true;
+                            pinData.Secondary = Pin.pinConfig[Pin.IndexOfTitle(ledInternal.Text)].sequence;
+                            // HasLed marks the switch pin that drives this LED.
+                            boards.PINS[Pin.IndexOfSequence(pinData.Secondary)].HasLed = true;
                         }
                         if (pinData.Secondary != boards.PINS[thisPin].Secondary) {
                             int n = Pin.IndexOfSequence(boards.PINS[thisPin].Secondary);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace U_HID.Tests
@@ -29,6 +30,25 @@ namespace U_HID.Tests
                 Assert.Equal(valid ? 0 : 1, Pin.ErrorCount);
             }
             Assert.Contains("LED assigned to Pin Plug 1 Pin 3, failed switch validation.", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void AnLedPinStoresTheSequenceOfItsSwitch()
+        {
+            Child.Run(typeof(BoardRuleTests), nameof(LedAssigned), "0xD209,0x0410,0");
+        }
+
+        static void LedAssigned()
+        {
+            Form1 form = FileTests.StartWithKeyPin();
+            // A layout whose Plug 1 Pin 3 may drive an LED.
+            Pin.pinConfig[0].options |= 32;
+            form.SelectPin("Plug 1 Pin 3");
+            form.Get<RadioButton>("radioLed").Checked = true;
+            form.Get<ComboBox>("ledInternal").Text = "Plug 1 Pin 4";
+            Assert.Equal("Board Successfully Reconfigured", form.Text("messages"));
+            Assert.Equal(new byte[] { 6, 5 }, new[] { Ui.Memory()[104], Ui.Memory()[54] });
+            Assert.True(form.Get<Board>("boards").PINS[1].HasLed);
         }
     }
 }

@@ -40,6 +40,14 @@ namespace U_HID.Tests
             Tuple<int, string> run = Child.Start("U_HID.exe", "/2 \"" + file + "\"", "0xD209,0x0411,0", memory, 20);
             Assert.True(run.Item1 == 1, run.Item2);
             Assert.Equal(4, File.ReadAllBytes(memory)[5]);
+            Child.Run(typeof(CommandLineTests), nameof(LoadOnSecondBoard), "0xD209,0x0411,0", null, file);
+        }
+
+        static void LoadOnSecondBoard(string file)
+        {
+            Form1 form = Ui.Start("/2", file, "x");
+            Assert.True(form.Get<Label>("Newfile").Visible);
+            Assert.Equal(0, Ui.Memory()[5]);
         }
 
         [Fact]

@@ -141,6 +141,12 @@ namespace U_HID.Tests
             Assert.StartsWith(form.Get<string>("applicationName"), shown);
             Assert.Same(before, form.Get<Board>("boards"));
             Assert.Contains("Invalid file type. Does not match board.", File.ReadAllText(log));
+
+            // An XML file that is no export, such as a board layout, fails the same way.
+            form.Get<OpenFileDialog>("openFileDialog").FileName = Path.Combine(Child.Folder, "uio.xml");
+            shown = Ui.Answer(() => form.Get<ToolStripMenuItem>("mnuFileImport").PerformClick(), "Open", "OK");
+            Assert.StartsWith(form.Get<string>("applicationName"), shown);
+            Assert.Same(before, form.Get<Board>("boards"));
         }
     }
 }

@@ -14,7 +14,11 @@ namespace U_HID.Tests
 
         static void NoBoard()
         {
-            Form1 form = Ui.Start();
+            Form1 form = new Form1(new string[0]);
+            bool loaded = false;
+            form.Load += (sender, e) => loaded = true;
+            form.Show();
+            Assert.True(loaded);
             Assert.Equal("Board attached: none", form.Text("boardsAvail"));
             Assert.Equal("", form.Text("messages"));
             Assert.False(form.Get<GroupBox>("function").Enabled);
