@@ -407,21 +407,21 @@ namespace U_HID
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, JPAC, 1, 0x0] as CyHidDevice;
+                startingBack = m_usbDevices[currentvid, MINIPAC_PID, 1, 0x0] as CyHidDevice;
                 if (startingBack != null)
                 {
                     Devicefound = true;
-                    currentpid = JPAC;
+                    currentpid = MINIPAC_PID;
                     return MINIPAC;
                 }
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, JPACG, 1, 0x0] as CyHidDevice;
+                startingBack = m_usbDevices[currentvid, MINIPACG, 1, 0x0] as CyHidDevice;
                 if (startingBack != null)
                 {
                     Devicefound = true;
-                    currentpid = JPACG;
+                    currentpid = MINIPACG;
                     gamepadmode = true;
                     return MINIPAC;
                 }
@@ -521,20 +521,20 @@ namespace U_HID
                 gamepadmode = true;
                 return IPACULTI;
             }
-            startingBack = m_usbDevices[currentvid, JPAC2, 1, 0x0] as CyHidDevice;
+            startingBack = m_usbDevices[currentvid, MINIPAC2, 1, 0x0] as CyHidDevice;
             if (startingBack != null)
             {
                 Devicefound = true;
                 Form1.board2found = true;
-                currentpid = JPAC2;
+                currentpid = MINIPAC2;
                 return MINIPAC;
             }
-            startingBack = m_usbDevices[currentvid, JPAC2G, 1, 0x0] as CyHidDevice;
+            startingBack = m_usbDevices[currentvid, MINIPAC2G, 1, 0x0] as CyHidDevice;
             if (startingBack != null)
             {
                 Devicefound = true;
                 Form1.board2found = true;
-                currentpid = JPAC2G;
+                currentpid = MINIPAC2G;
                 gamepadmode = true;
                 return MINIPAC;
             }
@@ -570,42 +570,42 @@ namespace U_HID
                 gamepadmode = true;
                 return IPAC4;
             }
-            startingBack = m_usbDevices[currentvid, MINIPAC_PID, 1, 0x0] as CyHidDevice;
+            startingBack = m_usbDevices[currentvid, JPAC, 1, 0x0] as CyHidDevice;
             if (startingBack != null)
             {
                 Devicefound = true;
 
-                currentpid = MINIPAC_PID;
+                currentpid = JPAC;
 
                 return 5;
             }
-            startingBack = m_usbDevices[currentvid, MINIPACG, 1, 0x0] as CyHidDevice;
+            startingBack = m_usbDevices[currentvid, JPACG, 1, 0x0] as CyHidDevice;
             if (startingBack != null)
             {
                 Devicefound = true;
 
 
-                currentpid = MINIPACG;
+                currentpid = JPACG;
                 gamepadmode = true;
                 return 5;
             }
 
-            startingBack = m_usbDevices[currentvid, MINIPAC2, 1, 0x0] as CyHidDevice;
+            startingBack = m_usbDevices[currentvid, JPAC2, 1, 0x0] as CyHidDevice;
             if (startingBack != null)
             {
                 Devicefound = true;
 
-                currentpid = MINIPAC2;
+                currentpid = JPAC2;
 
                 return JOYSTICKPAC;
             }
-            startingBack = m_usbDevices[currentvid, MINIPAC2G, 1, 0x0] as CyHidDevice;
+            startingBack = m_usbDevices[currentvid, JPAC2G, 1, 0x0] as CyHidDevice;
             if (startingBack != null)
             {
                 Devicefound = true;
 
 
-                currentpid = MINIPAC2G;
+                currentpid = JPAC2G;
                 gamepadmode = true;
                 return JOYSTICKPAC;
             }
@@ -704,14 +704,14 @@ namespace U_HID
         private const int I_PAC2G = 0x0421;
         private const int I_PAC4 = 0x0430;
         private const int I_PAC4G = 0x0431;
-        private const int JPAC = 0x0440;
-        private const int JPACG = 0x0441;
-        private const int JPAC2 = 0x0442;
-        private const int JPAC2G = 0x0443;
-        private const int MINIPAC_PID = 0x0450;
-        private const int MINIPACG = 0x0451;
-        private const int MINIPAC2 = 0x0452;
-        private const int MINIPAC2G = 0x0453;
+        private const int MINIPAC_PID = 0x0440;
+        private const int MINIPACG = 0x0441;
+        private const int MINIPAC2 = 0x0442;
+        private const int MINIPAC2G = 0x0443;
+        private const int JPAC = 0x0450;
+        private const int JPACG = 0x0451;
+        private const int JPAC2 = 0x0452;
+        private const int JPAC2G = 0x0453;
         private const int I_PAC2G2 = 0x0460;
 
         /// <summary>
