@@ -164,7 +164,7 @@ namespace U_HID
 
                 byte[] outputArrayTemp = { 0x59, 0xDD, 0x0F, 0 };
                 // The XInput path waits 250 ms before sending the request.
-                if (currentpid == 0x028e)
+                if (currentpid == XINPUT)
                 {
                     Thread.Sleep(250);
                 }
@@ -192,7 +192,7 @@ namespace U_HID
             {
                 if (myDevice != null)
                 {
-                    if (currentpid != 0x028e)
+                    if (currentpid != XINPUT)
                     {
                         int mainLoop = data.Length / 4;
                         // Byte 0 of each output report is the report ID; the payload goes in bytes
@@ -290,7 +290,7 @@ namespace U_HID
 
                 if (myDevice != null)
                 {
-                    if (currentpid != 0x028e)
+                    if (currentpid != XINPUT)
                     {
 
                         int i = 0;
@@ -453,7 +453,7 @@ namespace U_HID
 
                 // XInput boards share VID 1118 and PID 0x028e, so the model comes from the product
                 // string. The two "#2" names are left for the second-board scan further down.
-                startingBack = m_usbDevices[1118, 0x028e, 1, 0x5] as CyHidDevice;
+                startingBack = m_usbDevices[1118, XINPUT, 1, 0x5] as CyHidDevice;
                 if ((startingBack != null) && ((startingBack.Product != "Controller (I-PAC Ultimate #2 )") && (startingBack.Product != "Controller (mini-PAC #2)")))
                 {
                     
@@ -612,7 +612,7 @@ namespace U_HID
 
 
 
-            startingBack = m_usbDevices[1118, 0x028e, 1, 0x5] as CyHidDevice;
+            startingBack = m_usbDevices[1118, XINPUT, 1, 0x5] as CyHidDevice;
             int pos;
             // Second-board XInput controllers are found by scanning every listed device for their
             // product name, because their VID, PID and usage match the first board's.
@@ -692,8 +692,8 @@ namespace U_HID
         private const ushort VENDOR_ID = 0xD209;
 
         /// <summary>
-        /// Equals the 0x028e literal checked in the read and write paths. All other PIDs below are
-        /// matched under VENDOR_ID.
+        /// The XInput PID, matched under vendor 1118 and checked in the read and write paths. All
+        /// other PIDs below are matched under VENDOR_ID.
         /// </summary>
         private const int XINPUT = 0x028E;
         private const int I_PACULTI = 0x0410;
