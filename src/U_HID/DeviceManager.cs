@@ -332,7 +332,7 @@ namespace U_HID
 
 
                         uint looping = 0x00;
-                        uint backout;
+                        uint shownIndex;
 
                         // XInput path: for each index 0 to 254, the board shows index+1 on the
                         // right trigger and the data byte on the left trigger. Up to 10000 polls
@@ -344,8 +344,8 @@ namespace U_HID
                             while (looping < 10000)
                             {
                                 looping++;
-                                backout = XInput.GetTriggerRight(whichController);
-                                if (backout == pos + 1)
+                                shownIndex = XInput.GetTriggerRight(whichController);
+                                if (shownIndex == pos + 1)
                                 {
                                     m_inputReportBuffer[pos] = XInput.GetTriggerLeft(whichController);
                                     break;
@@ -383,11 +383,11 @@ namespace U_HID
             // Find the usb device
             currentvid = VENDOR_ID;
             currentusage = 0;
-            CyHidDevice startingBack;
+            CyHidDevice myDevice;
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, I_PACULTI, 1, 0x0] as CyHidDevice;
-                if (startingBack != null)
+                myDevice = m_usbDevices[currentvid, I_PACULTI, 1, 0x0] as CyHidDevice;
+                if (myDevice != null)
                 {
                     Devicefound = true;
                     currentpid = I_PACULTI;
@@ -396,8 +396,8 @@ namespace U_HID
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, I_PACULTIG, 1, 0x0] as CyHidDevice;
-                if (startingBack != null)
+                myDevice = m_usbDevices[currentvid, I_PACULTIG, 1, 0x0] as CyHidDevice;
+                if (myDevice != null)
                 {
                     Devicefound = true;
                     currentpid = I_PACULTIG;
@@ -407,8 +407,8 @@ namespace U_HID
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, MINIPAC_PID, 1, 0x0] as CyHidDevice;
-                if (startingBack != null)
+                myDevice = m_usbDevices[currentvid, MINIPAC_PID, 1, 0x0] as CyHidDevice;
+                if (myDevice != null)
                 {
                     Devicefound = true;
                     currentpid = MINIPAC_PID;
@@ -417,8 +417,8 @@ namespace U_HID
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, MINIPACG, 1, 0x0] as CyHidDevice;
-                if (startingBack != null)
+                myDevice = m_usbDevices[currentvid, MINIPACG, 1, 0x0] as CyHidDevice;
+                if (myDevice != null)
                 {
                     Devicefound = true;
                     currentpid = MINIPACG;
@@ -428,8 +428,8 @@ namespace U_HID
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, I_PAC2, 1, 0x0] as CyHidDevice;
-                if (startingBack != null)
+                myDevice = m_usbDevices[currentvid, I_PAC2, 1, 0x0] as CyHidDevice;
+                if (myDevice != null)
                 {
                     Devicefound = true;
                     currentpid = I_PAC2;
@@ -438,8 +438,8 @@ namespace U_HID
             }
             if (Form1.board2 == false)
             {
-                startingBack = m_usbDevices[currentvid, I_PAC2G, 1, 0x0] as CyHidDevice;
-                if (startingBack != null)
+                myDevice = m_usbDevices[currentvid, I_PAC2G, 1, 0x0] as CyHidDevice;
+                if (myDevice != null)
                 {
                     Devicefound = true;
                     currentpid = I_PAC2G;
@@ -453,8 +453,8 @@ namespace U_HID
 
                 // XInput boards share VID 1118 and PID 0x028e, so the model comes from the product
                 // string. The two "#2" names are left for the second-board scan further down.
-                startingBack = m_usbDevices[1118, XINPUT, 1, 0x5] as CyHidDevice;
-                if ((startingBack != null) && ((startingBack.Product != "Controller (I-PAC Ultimate #2 )") && (startingBack.Product != "Controller (mini-PAC #2)")))
+                myDevice = m_usbDevices[1118, XINPUT, 1, 0x5] as CyHidDevice;
+                if ((myDevice != null) && ((myDevice.Product != "Controller (I-PAC Ultimate #2 )") && (myDevice.Product != "Controller (mini-PAC #2)")))
                 {
                     
                     currentvid = 1118;
@@ -462,41 +462,41 @@ namespace U_HID
                     Devicefound = true;
                     currentpid = XINPUT;
                     xinputmode = true;
-                    if (startingBack.Product == "Controller (I-PAC 4)")
+                    if (myDevice.Product == "Controller (I-PAC 4)")
                     {
 
                         return IPAC4;
                     }
-                    if (startingBack.Product == "Controller (I-PAC 4X)")
+                    if (myDevice.Product == "Controller (I-PAC 4X)")
                     {
 
                         ipac4xinput = true;
                         return IPAC4X;
                     }
-                    if (startingBack.Product == "Controller (I-PAC 2)")
+                    if (myDevice.Product == "Controller (I-PAC 2)")
                     {
                         return IPAC2;
                     }
                     if (Form1.board2 == false)
                     {
-                        if (startingBack.Product == "Controller (I-PAC Ultimate I/O)")
+                        if (myDevice.Product == "Controller (I-PAC Ultimate I/O)")
                         {
 
                             return IPACULTI;
                         }
                     }
-                    if (startingBack.Product == "Controller (I-PAC Ultimate #2 )")
+                    if (myDevice.Product == "Controller (I-PAC Ultimate #2 )")
                     {
                         Form1.board2found = true;
                         return IPACULTI;
                     }
 
-                    if (startingBack.Product == "Controller (Mini-PAC)")
+                    if (myDevice.Product == "Controller (Mini-PAC)")
                     {
 
                         return MINIPAC;
                     }
-                    if (startingBack.Product == "Controller (J-PAC)")
+                    if (myDevice.Product == "Controller (J-PAC)")
                     {
 
                         return JOYSTICKPAC;
@@ -504,16 +504,16 @@ namespace U_HID
 
                 }
             }
-            startingBack = m_usbDevices[currentvid, I_PACULTI2, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, I_PACULTI2, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
                 Form1.board2found = true;
                 currentpid = I_PACULTI2;
                 return IPACULTI;
             }
-            startingBack = m_usbDevices[currentvid, I_PACULTI2G, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, I_PACULTI2G, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
                 Form1.board2found = true;
@@ -521,16 +521,16 @@ namespace U_HID
                 gamepadmode = true;
                 return IPACULTI;
             }
-            startingBack = m_usbDevices[currentvid, MINIPAC2, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, MINIPAC2, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
                 Form1.board2found = true;
                 currentpid = MINIPAC2;
                 return MINIPAC;
             }
-            startingBack = m_usbDevices[currentvid, MINIPAC2G, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, MINIPAC2G, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
                 Form1.board2found = true;
@@ -541,8 +541,8 @@ namespace U_HID
             
             // Reached whatever Form1.board2 is. It matches the I_PAC2 PID under usage 4 and keeps
             // that usage for later transfers.
-            startingBack = m_usbDevices[currentvid, I_PAC2, 1, 0x4] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, I_PAC2, 1, 0x4] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
                 
@@ -551,8 +551,8 @@ namespace U_HID
                 currentusage = 0x4;
                 return IPAC2;
             }
-            startingBack = m_usbDevices[currentvid, I_PAC4, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, I_PAC4, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
@@ -560,8 +560,8 @@ namespace U_HID
 
                 return IPAC4;
             }
-            startingBack = m_usbDevices[currentvid, I_PAC4G, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, I_PAC4G, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
@@ -570,8 +570,8 @@ namespace U_HID
                 gamepadmode = true;
                 return IPAC4;
             }
-            startingBack = m_usbDevices[currentvid, JPAC, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, JPAC, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
@@ -579,8 +579,8 @@ namespace U_HID
 
                 return 5;
             }
-            startingBack = m_usbDevices[currentvid, JPACG, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, JPACG, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
@@ -590,8 +590,8 @@ namespace U_HID
                 return 5;
             }
 
-            startingBack = m_usbDevices[currentvid, JPAC2, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, JPAC2, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
@@ -599,8 +599,8 @@ namespace U_HID
 
                 return JOYSTICKPAC;
             }
-            startingBack = m_usbDevices[currentvid, JPAC2G, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, JPAC2G, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
@@ -612,7 +612,7 @@ namespace U_HID
 
 
 
-            startingBack = m_usbDevices[1118, XINPUT, 1, 0x5] as CyHidDevice;
+            myDevice = m_usbDevices[1118, XINPUT, 1, 0x5] as CyHidDevice;
             int pos;
             // Second-board XInput controllers are found by scanning every listed device for their
             // product name, because their VID, PID and usage match the first board's.
@@ -648,8 +648,8 @@ namespace U_HID
             }
 
 
-            startingBack = m_usbDevices[currentvid, I_PAC2G2, 1, 0x0] as CyHidDevice;
-            if (startingBack != null)
+            myDevice = m_usbDevices[currentvid, I_PAC2G2, 1, 0x0] as CyHidDevice;
+            if (myDevice != null)
             {
                 Devicefound = true;
 
