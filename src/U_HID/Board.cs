@@ -477,7 +477,7 @@ namespace U_HID
                 // position table.
                 led = Pin.IndexOfSequence(pins[pin].Secondary);
                 //ensure the secondary pin is an input of keyboard, mouse or gamepad
-                valid = (pins[led].Function >= (int)Form1.FunctionCode.KEYBOARD && pins[led].Function <= (int)Form1.FunctionCode.GAMEPAD);
+                valid = (pins[led].Function >= (int)Form1.FunctionCode.GAMEPAD && pins[led].Function <= (int)Form1.FunctionCode.MOUSE);
                 // Marks the switch pin so it knows an LED is driven from it.
                 pins[led].HasLed = valid;
               }

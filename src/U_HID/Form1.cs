@@ -42,9 +42,9 @@ namespace U_HID {
 
         public bool ConfigIsXinput = false;
 
-        // Pin function codes (the radio buttons' Tags); KEYBOARD to GAMEPAD bound the three switch
-        // codes 1 to 3 (keyboard, mouse or gamepad).
-        public enum FunctionCode { KEYBOARD = 1, GAMEPAD = 3, QUAD = 4, LED = 6 }
+        // Pin function codes (the radio buttons' Tags); GAMEPAD to MOUSE bound the three switch
+        // codes 1 to 3 (gamepad, key or mouse button).
+        public enum FunctionCode { GAMEPAD = 1, MOUSE = 3, QUAD = 4, LED = 6 }
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.StatusStrip statusStrip1;
