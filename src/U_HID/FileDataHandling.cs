@@ -24,7 +24,7 @@ namespace U_HID
         {
           // Each pin takes 28 bytes, followed by 103 bytes of board data. A short file yields
           // short arrays, which fail further on.
-          tempBoard = new Board(30, Form1.maxPins, boardType);
+          tempBoard = new Board(Form1.maxMacros, Form1.maxPins, boardType);
           for (int pin = 0; pin < Form1.maxPins; pin++)
           {
             tempBoard.PINS[pin].FileData = br.ReadBytes(28);
@@ -155,7 +155,7 @@ namespace U_HID
       // The error count is reset here and read after parsing, so any errorHandler call during the
       // import makes it fail.
       Pin.ErrorCount = 0;
-      Board tempBoard = new Board(30, Form1.maxPins, Form1.devicetype);
+      Board tempBoard = new Board(Form1.maxMacros, Form1.maxPins, Form1.devicetype);
       int i, j, k, index;
       char nodeType;
       string tempString;  // Holding space for the .'Name' property

@@ -235,9 +235,7 @@ namespace U_HID
         /// </summary>
         public static string KeyText(int KeyValue)
         {
-            // The bound 155 must equal rtnString.Length; entries added to the table stay
-            // unreachable until it is raised.
-            return KeyValue < 155 ? rtnString[KeyValue] : "";
+            return KeyValue < KeyCount ? rtnString[KeyValue] : "";
         }
         /// <summary>
         /// Returns the first matching code, or -1 for unknown or null text. An empty name always
@@ -257,8 +255,7 @@ namespace U_HID
         /// </summary>
         public static string GPText(int GPValue)
         {
-            // The bound 51 must equal rtnGString.Length and be updated along with the table.
-            return GPValue < 51 ? rtnGString[GPValue] : "";
+            return GPValue < GPCount ? rtnGString[GPValue] : "";
         }
         /// <summary>
         /// Returns -1 for unknown or null text; matching is exact and case-sensitive, and empty

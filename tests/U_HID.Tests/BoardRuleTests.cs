@@ -19,7 +19,7 @@ namespace U_HID.Tests
             File.Delete(log);
             for (int function = 0; function <= 4; function++)
             {
-                Board board = new Board(30, Form1.maxPins, 1);
+                Board board = new Board(Form1.maxMacros, Form1.maxPins, 1);
                 board.PINS[0].Function = 6;
                 board.PINS[0].Secondary = Pin.pinConfig[1].sequence;
                 board.PINS[1].Function = function;
