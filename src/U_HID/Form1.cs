@@ -198,7 +198,7 @@ namespace U_HID {
 
             int n = args.Length; //#of arguments
             // The delay task starts and is not awaited, so the constructor carries on at once.
-            Task T = asyncTask();
+            _ = asyncTask();
             InitializeComponent();
 
             
@@ -271,7 +271,7 @@ namespace U_HID {
             if (n == 1)
             {
                     Board tmpBoard;
-                    if (File.Exists(args[0].ToString()) && FileDataHandling.LoadFile(args[0].ToString(), out tmpBoard, boards.Type))  //if the config file exists, then read it into RAM
+                    if (File.Exists(args[0]) && FileDataHandling.LoadFile(args[0], out tmpBoard, boards.Type))  //if the config file exists, then read it into RAM
                     {
                         boards = tmpBoard;
                        
@@ -295,10 +295,10 @@ namespace U_HID {
             {
                 if (!noBoards)
                 {
-                            if (File.Exists(args[0].ToString()))
+                            if (File.Exists(args[0]))
                             {
                                 Board tmpBoard;
-                                if (!FileDataHandling.LoadFile(args[0].ToString(), out tmpBoard, boards.Type))
+                                if (!FileDataHandling.LoadFile(args[0], out tmpBoard, boards.Type))
                                     throw new Exception("Invalid file type. Does not match board.");
                                 boards = tmpBoard;
                                 Newfile.Visible = true;
@@ -491,8 +491,6 @@ namespace U_HID {
             radioLed.Enabled = (Pin.pinConfig[thisPin].options & 32) > 0;
             radio5Volts.Enabled = (Pin.pinConfig[thisPin].options & 64) > 0;
             radioGnd.Enabled = (Pin.pinConfig[thisPin].options & 128) > 0;
-
-            bool currPin = boards.PINS[thisPin].Function != pinData.Function;
 
             NickName.Text = boards.PINS[thisPin].Nickname;
             switch (pinData.Function) {
@@ -985,7 +983,7 @@ namespace U_HID {
                 Pin.pinConfig = new pinConfigType[maxPins];
 
                 for (int i = 0; i < maxPins; i++)
-                { ref pinConfigType x = ref Pin.pinConfig[i]; x = ((pinConfigType)sortListPins.GetByIndex(i)); }
+                    Pin.pinConfig[i] = (pinConfigType)sortListPins.GetByIndex(i);
 
                 // The board model is recreated after the layout is read, so any earlier in-memory
                 // edits are discarded.
@@ -1010,14 +1008,9 @@ namespace U_HID {
 
                     ledCount.Text = "LED Count = " + boards.LEDs.ToString();
                     textVersion.Text = boards.VersionText;
-                    string gl;
                     // The third character of the version text decides the firmware label. A '5'
                     // there means multi-mode firmware.
-                    gl = textVersion.Text.Substring(2, 1);
-
-
-
-                    if (gl == "5") { Gamepadyesno.Text = "Multi-Mode Firmware"; }
+                    if (textVersion.Text.Substring(2, 1) == "5") { Gamepadyesno.Text = "Multi-Mode Firmware"; }
                     else
                     {
                         Gamepadyesno.Text = "Keyboard-only Firmware";
@@ -1175,7 +1168,7 @@ namespace U_HID {
         private void mnuFileSave_Click(object sender, EventArgs e) {
             // Save As passes its own menu item as the sender so the write goes ahead even when the
             // chosen file does not exist yet.
-            if (File.Exists(configFileName) || sender == (Object)mnuFileSaveAs) {
+            if (File.Exists(configFileName) || sender == mnuFileSaveAs) {
                 using (FileStream wdat = new FileStream(configFileName, FileMode.Create, FileAccess.Write)) {
                     // The file starts with one type byte stored as 254 minus the board type. For
                     // example, type 1 is written as 253. Each pin then follows as a fixed 28-byte
