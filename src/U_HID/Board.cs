@@ -412,28 +412,28 @@ namespace U_HID
     {    //Axis is the index number of the axis that we're setting
       // Axes are numbered 1 to 8; row Axis-1 of calibration holds them.
       if (Axis < 1 || Axis > 8)
-        throw new Exception(string.Format("Axis requested outside of range"));
+        throw new Exception("Axis requested outside of range");
       return calibration[Axis - 1, 0];
     }
 
     public byte GetScale(int Axis)
     {
       if (Axis < 1 || Axis > 8)
-        throw new Exception(string.Format("Axis requested outside of range"));
+        throw new Exception("Axis requested outside of range");
       return calibration[Axis - 1, 1];
     }
 
     public void SetOffset(int Axis, byte Value)
     {
       if (Axis < 1 || Axis > 8)
-        throw new Exception(string.Format("Axis requested outside of range"));
+        throw new Exception("Axis requested outside of range");
       calibration[Axis - 1, 0] = Value;
     }
 
     public void SetScale(int Axis, byte Value)
     {
       if (Axis < 1 || Axis > 8)
-        throw new Exception(string.Format("Axis requested outside of range"));
+        throw new Exception("Axis requested outside of range");
       calibration[Axis - 1, 1] = Value;
     }
 
@@ -533,11 +533,11 @@ namespace U_HID
         {
           if (presetmode == 1)
           {
-            return (string.Format("Current Mode: Gamepad Preset Mode 2. Read Only"));
+            return "Current Mode: Gamepad Preset Mode 2. Read Only";
           }
           else
           {
-            return (string.Format("Current Mode: Gamepad User Mode 4"));
+            return "Current Mode: Gamepad User Mode 4";
           }
         }
         else

@@ -210,10 +210,10 @@ namespace U_HID
                         if (int.TryParse(textReader.LocalName.ToLower().Substring(5, 1), out j))
                         {
                           if (j < 1 || j > 8)
-                            Pin.errorHandler(string.Format("Board outside of range.", j));
+                            Pin.errorHandler("Board outside of range.");
                         }
                         else
-                          Pin.errorHandler(string.Format("Board invalid.", j));
+                          Pin.errorHandler("Board invalid.");
                       }
                       break;
                     case 'p':  //"pinXX" all pins attributes are included on this element

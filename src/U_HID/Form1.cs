@@ -308,7 +308,7 @@ namespace U_HID {
                 }
             }
             }//end try
-            catch { if (!noBoards) messages.Text = String.Format("Failed to configure/read board");  }//here when config file loading failed
+            catch { if (!noBoards) messages.Text = "Failed to configure/read board";  }//here when config file loading failed
             
         }  //end constructor
 
