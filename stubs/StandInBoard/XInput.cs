@@ -1,4 +1,5 @@
-// Stand-in for the XInput library: the simulated board (SimulatedBoard.Current.cs) as an XInput controller.
+// Stand-in for the XInput library: the simulated board (SimulatedBoard.Current, in SimulatedBoard.cs)
+// as an XInput controller.
 // Each vibration setting carries one byte: the left motor level (1/255 to 4/255) is its slot in a
 // 4-byte report, the right motor level the byte. On a read the board shows the position of the
 // next reply byte (from 1) on the right trigger and that byte on the left trigger, then moves on.
